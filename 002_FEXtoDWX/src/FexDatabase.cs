@@ -1,0 +1,36 @@
+using System;
+
+namespace FEXtoDWX {
+    public class FexDatabase : IEquatable<FexDatabase> {
+      public string DatabaseName;
+      public string DatabaseId;
+
+      public FexDatabase() {
+      }
+
+      /// <summary>
+      /// Takes the id first, then the name.
+      /// </summary>
+      public FexDatabase( string databaseId, string databaseName ) {
+         DatabaseName = databaseName;
+         DatabaseId = databaseId;
+      }
+
+      /// <summary>
+      /// The copy compares equal to its source.
+      /// </summary>
+      public FexDatabase( FexDatabase source ) {
+         DatabaseId = source.DatabaseId;
+         DatabaseName = source.DatabaseName;
+      }
+
+
+      /// <summary>
+      /// Both id and name must match, compared case-sensitively.
+      /// </summary>
+      public bool Equals( FexDatabase other ) {
+         return other.DatabaseId == DatabaseId &&
+                other.DatabaseName == DatabaseName;
+      }
+   }
+}
