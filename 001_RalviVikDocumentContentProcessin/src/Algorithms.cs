@@ -290,8 +290,8 @@ namespace RalviVik.DocumentContentProcessing
                     // is always taken even if it is far from the field.
                     if (indexOfLastWord != -1)
                     {
-                        // This implicitly solves the issue for right to left languages because the gaps are computed the right way.
-                        var distanceFromLastToCurrentWord = Math.Abs(word.L + word.W - indexOfLastWord);
+                        // The gap runs from the previous word's far edge to this word's near edge, in either reading direction.
+                        var distanceFromLastToCurrentWord = Math.Abs((readFromRightToLeft ? word.L + word.W : word.L) - indexOfLastWord);
 
                         // If the gap between this and the previous word is too large, we abort the reading.
                         if (distanceFromLastToCurrentWord > 1500)
@@ -506,7 +506,7 @@ namespace RalviVik.DocumentContentProcessing
             var maximumIntersectionLines = linesWithIntersectionHeight.Where(x => x.Item2 == maximumIntersection).Select(x => x.Item1);
 
             /// From the lines which are the most similar, select a reference line by its left coordinate.
-            var leftmostLineBorder = maximumIntersectionLines.Max(x => x.L);
+            var leftmostLineBorder = maximumIntersectionLines.Min(x => x.L);
 
             /// Get the corresponding line.
             var leftMostLine = maximumIntersectionLines.Where(x => x.L == leftmostLineBorder).First();

@@ -36,5 +36,10 @@ namespace RalviVik.DocumentContentProcessing {
                 this.barcodeTypeField = value;
             }
         }
+
+        public override void Accept(IDocumentContentRectangleBaseVisitor visitor)
+        {
+            visitor.Visit(this);
+        }
     }
 }

@@ -8,8 +8,6 @@ namespace RalviVik.DocumentContentProcessing
 
     public partial class Candidate 
     {
-        private CandidateType candidateType;
-
         public Candidate()
         { }
 
@@ -25,25 +23,23 @@ namespace RalviVik.DocumentContentProcessing
         }
 
         /// <summary>
-        /// Neither serialiser writes this value; only the Type string round-trips. After
-        /// deserialising, CandidateType holds its default until set again.
+        /// Read from and written to the Type string, so it round-trips with Type.
         /// </summary>
         [XmlIgnore]
         public CandidateType CandidateType
         {
             get
             {
-                return candidateType;
+                return (CandidateType)Enum.Parse(typeof(CandidateType), this.Type);
             }
-            // Only the field changes here; Type keeps the string set by the constructor.
             set
             {
-                candidateType = value;
+                this.Type = value.ToString();
             }
         }
 
         public Candidate(SimpleWord word, string foundValue, int index, int length, int line, CandidateType type, List<String> foundWithLanguages, List<string> impliesCultures, List<string> correctLanguagesTo, object item)
-            : this(word.Value, foundValue, word.L, word.T, word.W, word.H, index, length, line, type, foundWithLanguages, impliesCultures, correctLanguagesTo, item)
+            : this(foundValue, word.Value, word.L, word.T, word.W, word.H, index, length, line, type, foundWithLanguages, impliesCultures, correctLanguagesTo, item)
         { }
 
         public Candidate(string foundValue, string originalValue, int l, int t, int w, int h, int index, int length, int line, CandidateType type, List<string> foundWithLanguages, List<string> impliesCultures, List<string> correctLanguagesTo, object item = null)
@@ -60,10 +56,7 @@ namespace RalviVik.DocumentContentProcessing
             this.Index = index;
             this.Length = length;
             this.Line = line;
-            // Type and candidateType are set together so the serialised name matches the enum at
-            // construction.
             this.Type = type.ToString();
-            this.candidateType = type;
             Item = item;
         }
 

@@ -30,7 +30,7 @@ namespace RalviVik.DocumentContentProcessing
                 return;
             }
 
-            bool isPreWord = false;
+            bool isPreWord = true;
             // Assumes the first remaining item is a Word; a space at index 1 reads preWord's
             // coordinates.
             Word preWord = items[0] as Word;

@@ -44,5 +44,10 @@ namespace RalviVik.DocumentContentProcessing {
                 this.styleField = value;
             }
         }
+
+        public override void Accept(IDocumentContentRectangleBaseVisitor visitor)
+        {
+            visitor.Visit(this);
+        }
     }
 }
