@@ -6,12 +6,8 @@ using System.Linq;
 using System.Text;
 
 using Atalasoft.Annotate;
-using Atalasoft.Annotate.Drawing;
-using RalviVik.DocumentContentProcessing.DWX;
-using RalviVik.DocumentContentProcessing.DWX.Common;
 using RalviVik.DocumentContentProcessing.Annotations;
 using RalviVik.DocumentContentProcessing.DocumentPackage;
-using RalviVik.Util;
 
 namespace FEXtoDWX
 {
