@@ -1,4 +1,3 @@
-using RalviVik.DocumentContentPackaging.Packages;
 using RalviVik.DocumentContentProcessing.Annotations;
 using RalviVik.DocumentContentProcessing.DocumentPackage;
 using RalviVik.LoggingNew;

@@ -122,8 +122,7 @@ namespace FEXtoDWX
 				case "Fortis":
 					return new FortisDocumentAdapter();
 				case "NorlaNex":
-					Console.WriteLine("NorlaNex is not available in this build.");
-					return null;
+					return new NorlaNexDocumentAdapter();
 				default:
 					Console.WriteLine(Usage);
 					return null;
