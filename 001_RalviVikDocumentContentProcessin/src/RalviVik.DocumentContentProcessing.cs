@@ -899,9 +899,12 @@ namespace RalviVik.DocumentContentProcessing {
 
         public override void Accept(IDocumentContentRectangleBaseVisitor visitor)
         {
-            foreach (CellZone cz in this.Cz)
+            if (this.Cz != null)
             {
-                cz.Accept(visitor);
+                foreach (CellZone cz in this.Cz)
+                {
+                    cz.Accept(visitor);
+                }
             }
             visitor.Visit(this);
         }

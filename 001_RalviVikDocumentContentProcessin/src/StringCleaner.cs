@@ -8,7 +8,7 @@ namespace RalviVik.DocumentContentProcessing
         #region Public
 
         /// <summary>
-        /// Checks each UTF-16 unit on its own, so any surrogate half fails the test.
+        /// Checks each UTF-16 unit; a surrogate half passes only as part of a valid pair.
         /// </summary>
         public static bool IsXmlSane(string text)
         {
@@ -17,6 +17,12 @@ namespace RalviVik.DocumentContentProcessing
             {
                 if (!XmlConvert.IsXmlChar(text[i]))
                 {
+                    if (i + 1 < length && XmlConvert.IsXmlSurrogatePair(text[i + 1], text[i]))
+                    {
+                        i++;
+                        continue;
+                    }
+
                     return false;
                 }
             }
@@ -37,8 +43,8 @@ namespace RalviVik.DocumentContentProcessing
                 return s;
             }
 
-            // Drops invalid characters, including both halves of surrogate pairs, rather than
-            // replacing them.
+            // Drops invalid characters, including unpaired surrogate halves, rather than replacing
+            // them; valid surrogate pairs are kept.
             int length = s.Length;
             var builder = new StringBuilder(length);
 
@@ -49,6 +55,11 @@ namespace RalviVik.DocumentContentProcessing
                 if (XmlConvert.IsXmlChar(ch))
                 {
                     builder.Append(ch);
+                }
+                else if (i + 1 < length && XmlConvert.IsXmlSurrogatePair(s[i + 1], ch))
+                {
+                    builder.Append(ch).Append(s[i + 1]);
+                    i++;
                 }
             }
 

@@ -11,6 +11,10 @@ namespace Tests.Library
         {
             Assert.Equal("ab", StringCleaner.RemoveInvalidXmlCharacters("a\u0001b\uD800"));
             Assert.False(StringCleaner.IsXmlSane("a\u0001"));
+            // A character outside the basic plane is a valid surrogate pair and stays.
+            Assert.Equal("a\U0001F600b", StringCleaner.RemoveInvalidXmlCharacters("a\U0001F600\u0001b"));
+            Assert.True(StringCleaner.IsXmlSane("a\U0001F600"));
+            Assert.False(StringCleaner.IsXmlSane("\uDE00\uD83D"));
 
             Assert.Equal("€12abc", NonLetterTrimmer.Trim("(€12abc)."));
             Assert.Equal("-1.5", NonLetterTrimmer.TrimNumber("x-1.5."));

@@ -41,6 +41,11 @@ namespace Tests.Library
                 new[] { "Word a", "Word b", "Line", "TextZone", "Word c", "Line", "TextZone", "CellZone", "TableZone",
                         "PictureZone", "Rulerline", "BarCodeZone" },
                 visitor.Calls);
+
+            // A table zone without cells is visited alone.
+            visitor.Calls.Clear();
+            new PageContent { Items = new List<RectangleBase> { new TableZone() } }.AcceptVisitor(visitor);
+            Assert.Equal(new[] { "TableZone" }, visitor.Calls);
         }
     }
 }
