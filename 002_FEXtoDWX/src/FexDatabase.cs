@@ -29,8 +29,20 @@ namespace FEXtoDWX {
       /// Both id and name must match, compared case-sensitively.
       /// </summary>
       public bool Equals( FexDatabase other ) {
-         return other.DatabaseId == DatabaseId &&
+         return other != null &&
+                other.DatabaseId == DatabaseId &&
                 other.DatabaseName == DatabaseName;
+      }
+
+      public override bool Equals( object obj ) {
+         return Equals( obj as FexDatabase );
+      }
+
+      /// <summary>
+      /// Built from the same id and name as Equals, so equal databases hash alike.
+      /// </summary>
+      public override int GetHashCode() {
+         return ( DatabaseId ?? "" ).GetHashCode() ^ ( DatabaseName ?? "" ).GetHashCode();
       }
    }
 }

@@ -310,7 +310,7 @@ namespace FEXtoDWX
                             string path = docInfo.FilePages[0].PageFilePath;
                             string zipPath = outputFolder + "\\originalfiles.zip";
 
-                            using (FileStream zipToOpen = File.OpenWrite(zipPath))
+                            using (FileStream zipToOpen = File.Create(zipPath))
                             {
                                 using (System.IO.Compression.ZipArchive archive = new System.IO.Compression.ZipArchive(zipToOpen, System.IO.Compression.ZipArchiveMode.Create, true))
                                 {
@@ -394,7 +394,7 @@ namespace FEXtoDWX
                         //For non-Binary images, pull the resolution/size information in so that we can position annotations correctly.
                         pageDimensions.Add(i + 1, new Dimension()
                         {
-                            Height = (int)Utilities.ConvertPixelsToTwips(page.wHeight, page.wHRes),
+                            Height = (int)Utilities.ConvertPixelsToTwips(page.wHeight, page.wVRes),
                             Width = (int)Utilities.ConvertPixelsToTwips(page.wWidth, page.wHRes)
                         });
                     }
@@ -499,12 +499,14 @@ namespace FEXtoDWX
             Dictionary<string, ObjectAccessLayer.FIELDINFO> typeFields;
             string DWDisplayName = "";
             string displayFieldName = "";
-            // typeLookup and displayFieldNameLookup are filled together and keyed by DocTypeId, so
-            // a hit in one always has an entry in the other. Both live as long as the adapter.
-            if (typeLookup.ContainsKey(doc.DocTypeId))
+            // typeLookup and displayFieldNameLookup are filled together and keyed by database name
+            // and DocTypeId, so a hit in one always has an entry in the other. Both live as long as
+            // the adapter.
+            string typeKey = doc.DatabaseName + "\\" + doc.DocTypeId;
+            if (typeLookup.ContainsKey(typeKey))
             {
-                typeFields = typeLookup[doc.DocTypeId];
-                displayFieldName = displayFieldNameLookup[doc.DocTypeId];
+                typeFields = typeLookup[typeKey];
+                displayFieldName = displayFieldNameLookup[typeKey];
             }
             else
             {
@@ -519,8 +521,8 @@ namespace FEXtoDWX
 
                 displayFieldName = docTypeExtraInfo.DisplayField;
 
-                typeLookup.Add(doc.DocTypeId, typeFields);
-                displayFieldNameLookup.Add(doc.DocTypeId, displayFieldName);
+                typeLookup.Add(typeKey, typeFields);
+                displayFieldNameLookup.Add(typeKey, displayFieldName);
             }
 
             HashSet<string> newFieldNames = new HashSet<string>();

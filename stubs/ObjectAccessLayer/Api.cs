@@ -108,7 +108,7 @@ namespace ObjectAccessLayer
             return new DOCUMENTPROPERTIES()
             {
                 nPages = (uint)version.Pages.Count,
-                pageInfo = includePageInfo ? version.Pages.Select(x => new PAGEINFO() { bDataType = x.Type, wWidth = x.Width, wHeight = x.Height, wHRes = x.Resolution }).ToArray() : null
+                pageInfo = includePageInfo ? version.Pages.Select(x => new PAGEINFO() { bDataType = x.Type, wWidth = x.Width, wHeight = x.Height, wHRes = x.Resolution, wVRes = x.Resolution }).ToArray() : null
             };
         }
 

@@ -121,6 +121,7 @@ namespace ObjectAccessLayer
         public ushort wWidth { get; set; }
         public ushort wHeight { get; set; }
         public ushort wHRes { get; set; }
+        public ushort wVRes { get; set; }
     }
 
     public class DOCUMENTPROPERTIES

@@ -61,7 +61,8 @@ namespace Tests.Fortis
         [Fact]
         public void Job2_CurrentVersion_TypedFieldsMapAndDocumentFields()
         {
-            FortisDocumentAdapter adapter = FortisServer.Login(FortisServer.Write(Invoice, "old.tif", "p1.tif", "p2.png"));
+            string folder = FortisServer.Write(Invoice, "old.tif", "p1.tif", "p2.png");
+            FortisDocumentAdapter adapter = FortisServer.Login(folder);
             Dictionary<string, string> map = new Dictionary<string, string>() { { "INVOICENUMBER", "INVOICE_NO" }, { "INVOICECUSTOMER", "" } };
             Documents documents;
             string output;
@@ -101,6 +102,17 @@ namespace Tests.Fortis
             Assert.Equal("A-1", version.DocumentMetaData.Title);
             Assert.Equal(1, version.DocumentMetaData.Version.Major);
             Assert.Equal(0, version.DocumentMetaData.Version.Minor);
+
+            // Another database's type with the same id has its own fields and display field.
+            File.WriteAllText(Path.Combine(folder, "Other.xml"),
+                "<Database><DocType Id=\"1\" Name=\"Contract\" DisplayField=\"Signed\"><Field Name=\"Signed\" dataType=\"9\" size=\"10\"/></DocType>" +
+                "<Document Id=\"600\" DocTypeId=\"1\">" + Version("6001", "1", "0", true, "<Value Field=\"Signed\">2024-05-01</Value>" + Pages("p1.tif")).Replace('\'', '"') + "</Document></Database>");
+            FexDoc contract = FortisServer.Doc("600", "6001", "Contract");
+            contract.DatabaseName = "Other";
+            Assert.True(FortisServer.Get(adapter, contract, out documents, out output));
+            fields = Fields(documents.Versions[0]);
+            Assert.Equal(ItemChoiceType.Date, fields["CONTRACTSIGNED"].ItemElementName);
+            Assert.Equal(new DateTime(2024, 5, 1).ToString(), fields["DWDISPLAYNAME"].Item);
         }
 
         [Fact]
@@ -163,6 +175,12 @@ namespace Tests.Fortis
                 Assert.Equal(new[] { "Page_1_p1.tif", "Page_2_p2.png" }, zip.Entries.Select(x => x.FullName));
             }
             Assert.False(File.Exists(Path.Combine(output, "1.0", "p1.tif")));
+
+            // A rerun into the same folder replaces a longer archive left by an earlier run.
+            long zipLength = new FileInfo(version.DocumentFiles[1]).Length;
+            File.AppendAllText(version.DocumentFiles[1], new string('x', 100000));
+            Assert.True(adapter.GetDocument(FortisServer.Doc("100", "1002"), output, false, false, out documents, new Dictionary<string, string>(), 1, true));
+            Assert.Equal(zipLength, new FileInfo(documents.Versions[0].DocumentFiles[1]).Length);
 
             // At the limit the pages come as they are.
             Assert.True(FortisServer.Get(adapter, FortisServer.Doc("100", "1002"), out documents, out output, maxPages: 2, zip: true));
