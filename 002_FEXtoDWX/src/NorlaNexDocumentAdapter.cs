@@ -53,7 +53,11 @@ namespace FEXtoDWX
                 }
             });
             // Throws on any non-"0" result code, so serverUri and docUserInfo stay unset when
-            // login fails.
+            // login fails; the client is closed first.
+            if (loginResult.ResultInfo.ResultCode != "0")
+            {
+                docClient.Close();
+            }
             CheckResult(loginResult.ResultInfo);
             this.serverUri = endPoint.Uri;
             docUserInfo = loginResult.UserInfo;
@@ -62,7 +66,7 @@ namespace FEXtoDWX
         public void LogoutUser()
         {
             // Logging out without a session does nothing; errors while logging out are swallowed
-            // and the client is dropped anyway.
+            // and the client is aborted and dropped.
             if (docUserInfo != null)
             {
                 try
@@ -75,6 +79,7 @@ namespace FEXtoDWX
                 }
                 catch (Exception ex)
                 {
+                    docClient.Abort();
                 }
                 docClient = null;
                 docUserInfo = null;
@@ -610,15 +615,17 @@ namespace FEXtoDWX
                                     {
                                         // The file is read into memory first so it can be written
                                         // back to the same path while the image is still open.
-                                        Bitmap jpg = (Bitmap)System.Drawing.Image.FromStream(mem);
-                                        jpg.SetResolution(96, 96);
-                                        jpg.Save(documentFiles[fileCntr], ImageFormat.Jpeg);
+                                        using (Bitmap jpg = (Bitmap)System.Drawing.Image.FromStream(mem))
+                                        {
+                                            jpg.SetResolution(96, 96);
+                                            jpg.Save(documentFiles[fileCntr], ImageFormat.Jpeg);
+                                        }
                                     }
                                 }
                             }
                             catch (Exception ex)
                             {
-
+                                _logger.Error(ex, ex.Message);
                             }
                         }
                     }
@@ -710,9 +717,9 @@ namespace FEXtoDWX
                     FexDoc progress = eventArgs[i].Item2;
                     Document document = eventArgs[i].Item3;
                     // The link is built as ServerName followed directly by "NorlaNexClient", so
-                    // ServerName must end with '/'. The document name is URL-encoded, but the type
-                    // name used when no document exists is URL-decoded.
-                    String strDocLink = String.Format("{0}NorlaNexClient?documentId={1}&originalDocumentId={2}&databaseId={3}&typeId={4}&documentName={5}", file.ServerName, progress.DocumentVersionId, progress.DocumentId, progress.DatabaseId, progress.DocTypeId, document == null ? WebUtility.UrlDecode(progress.DocTypeName) : WebUtility.UrlEncode(document.Name));
+                    // ServerName must end with '/'. The document name is URL-encoded; the type name
+                    // used when no document exists is URL-decoded, then encoded again.
+                    String strDocLink = String.Format("{0}NorlaNexClient?documentId={1}&originalDocumentId={2}&databaseId={3}&typeId={4}&documentName={5}", file.ServerName, progress.DocumentVersionId, progress.DocumentId, progress.DatabaseId, progress.DocTypeId, document == null ? WebUtility.UrlEncode(WebUtility.UrlDecode(progress.DocTypeName)) : WebUtility.UrlEncode(document.Name));
                     builder.Append("<li>");
                     builder.Append(@"<a href=""");
                     builder.Append(strDocLink);
