@@ -671,9 +671,11 @@ namespace RalviVik.DocumentContentProcessing {
         
         public double GetWidthInTwips(bool obeyRotation)
         {
-            int x = (obeyRotation && (this.Rotation == Rotation.Rotate90Degree || this.Rotation == Rotation.Rotate270Degree)) ? this.SizeY : this.SizeX;
+            // A turned page's width runs along the image's vertical axis, at the vertical resolution.
+            bool turned = obeyRotation && (this.Rotation == Rotation.Rotate90Degree || this.Rotation == Rotation.Rotate270Degree);
+            int x = turned ? this.SizeY : this.SizeX;
             
-            return 1440.0 * x / this.HorizontalDpi;
+            return 1440.0 * x / (turned ? this.VerticalDpi : this.HorizontalDpi);
         }
         
         public double GetHeightInTwips()
@@ -683,9 +685,10 @@ namespace RalviVik.DocumentContentProcessing {
         
         public double GetHeightInTwips(bool obeyRotation)
         {
-            int x = (obeyRotation && (this.Rotation == Rotation.Rotate90Degree || this.Rotation == Rotation.Rotate270Degree)) ? this.SizeX : this.SizeY;
+            bool turned = obeyRotation && (this.Rotation == Rotation.Rotate90Degree || this.Rotation == Rotation.Rotate270Degree);
+            int x = turned ? this.SizeX : this.SizeY;
             
-            return 1440.0 * x / this.VerticalDpi;
+            return 1440.0 * x / (turned ? this.HorizontalDpi : this.VerticalDpi);
         }
 
         public string ToXmlString()

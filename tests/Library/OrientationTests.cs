@@ -16,8 +16,8 @@ namespace Tests.Library
             Assert.Equal(24000, page.GetHeightInTwips());
 
             page.Rotation = Rotation.Rotate90Degree;
-            Assert.Equal(16000, page.GetWidthInTwips(true));
-            Assert.Equal(18000, page.GetHeightInTwips(true));
+            Assert.Equal(24000, page.GetWidthInTwips(true));
+            Assert.Equal(12000, page.GetHeightInTwips(true));
             Assert.Equal(12000, page.GetWidthInTwips(false));
             var rotator = page.GetCoordinatesRotator();
             Assert.Equal(new[] { (int)Rotation.Rotate270Degree, 0, 24000 }, new[] { (int)rotator.Rotation, rotator.XOffset, rotator.YOffset });
