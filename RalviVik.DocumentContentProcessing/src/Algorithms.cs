@@ -250,7 +250,7 @@ namespace RalviVik.DocumentContentProcessing
                     lines.OrderBy(x => x.L + x.W)
                     .ToArray();
 
-            /// If we encounter any open gap within be idea and prevent further sequence extension.
+            /// If we encounter a gap that is too wide, we stop and prevent further sequence extension.
             int indexOfLastWord = -1;
 
             // Lines are sorted by their right edge: nearest to the field first when reading
@@ -458,7 +458,7 @@ namespace RalviVik.DocumentContentProcessing
             /// Select all lines with the maximum intersection.
             var maximumIntersectionLines = linesWithIntersectionHeight.Where(x => x.Item2 == maximumIntersection).Select(x => x.Item1);
 
-            /// From the lines which are the most similar, select the most rightatready.
+            /// From the lines which are the most similar, select the rightmost.
             var rightmostLineBorder = maximumIntersectionLines.Max(x => x.L + x.W);
 
             /// Might be more than one?
@@ -561,7 +561,7 @@ namespace RalviVik.DocumentContentProcessing
                 {
                     L = 0,
                     T = bottomMostLine.T,
-                    W = bottomMostLine.L + bottomMostLine.W + 0,
+                    W = bottomMostLine.L + bottomMostLine.W,
                     H = bottomMostLine.H
                 };
             }
@@ -571,7 +571,7 @@ namespace RalviVik.DocumentContentProcessing
                 {
                     L = bottomMostLine.L,
                     T = bottomMostLine.T,
-                    W = bottomMostLine.W + 0,
+                    W = bottomMostLine.W,
                     H = bottomMostLine.H
                 };
             }
@@ -612,13 +612,13 @@ namespace RalviVik.DocumentContentProcessing
             /// Might be more than one?
             var topmostLine = linesIntersectingRectLower.Where(x => x.T + x.H == topmostLineBorder).First();
 
-            // Compute a rectangle to the left. Note that we need to be far to the left here, as it might be that only the most rightatready part of a line is below 
+            // Compute a rectangle to the left. Note that we need to be far to the left here, as it might be that only the rightmost part of a line is below 
             // and you are interested in the contents of the whole line.
             lowerContextRect = new RectangleBase()
             {
                 L = 0,
                 T = topmostLine.T,
-                W = topmostLine.L + topmostLine.W + 0,
+                W = topmostLine.L + topmostLine.W,
                 H = topmostLine.H
             };
 

@@ -69,7 +69,7 @@ namespace RalviVik.DocumentContentProcessing
                         bool isFirstReadingLeftToRight =
                             ComputeReadingDirection(preWord) == ReadingDirection.LeftToRight;
                         bool isSecondReadingLeftToRight =
-                            ComputeReadingDirection(curr as Word) == ReadingDirection.LeftToRight;
+                            ComputeReadingDirection(word) == ReadingDirection.LeftToRight;
 
                         var wd = new Word
                         {

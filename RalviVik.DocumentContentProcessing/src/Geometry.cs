@@ -167,7 +167,6 @@ namespace RalviVik.DocumentContentProcessing
                     SwapHeightWidth(rectangle);
                     break;
                 case Rotation.Rotate180Degree:
-                    savedT = rectangle.T;
                     rectangle.T = -rectangle.T - rectangle.H;
                     rectangle.L = -rectangle.L - rectangle.W;
                     break;

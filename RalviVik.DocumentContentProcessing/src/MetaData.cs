@@ -10,7 +10,7 @@ namespace RalviVik.DocumentContentProcessing
         public const string createdAt = "CreatedAt";
         public const string applicationName = "Application";
         public const string machine = "Machine";
-        public const string toolikt = "Toolkit";
+        public const string toolkit = "Toolkit";
         #endregion
     }
 

@@ -26,9 +26,9 @@ namespace RalviVik.DocumentContentProcessing
 
             // The string is read before the writer is disposed, so the final tags may still be
             // buffered.
-            using (var sb2 = XmlWriter.Create(sb))
+            using (var writer = XmlWriter.Create(sb))
             {
-                WriteObject(obj, sb2, serializer);
+                WriteObject(obj, writer, serializer);
                 return sb.ToString();
             }
         }

@@ -34,43 +34,43 @@ namespace RalviVik.DocumentContentProcessing
         {
             // Every element kind is treated as a plain rectangle; only its coordinates change, not
             // its text or children.
-            Rotate(word as IDocumentContentRectangleBase);
+            Rotate(word);
         }
 
         /// <summary> Called when accepted by a PictureZone. </summary>
         public void Visit(PictureZone zone)
         {
-            Rotate(zone as IDocumentContentRectangleBase);
+            Rotate(zone);
         }
 
         /// <summary> Called when accepted by a TableZone. </summary>
         public void Visit(TableZone zone)
         {
-            Rotate(zone as IDocumentContentRectangleBase);
+            Rotate(zone);
         }
 
         /// <summary> Called when accepted by a TextZone. </summary>
         public void Visit(TextZone zone)
         {
-            Rotate(zone as IDocumentContentRectangleBase);
+            Rotate(zone);
         }
 
         /// <summary> Called when accepted by a Rulerline. </summary>
         public void Visit(Rulerline line)
         {
-            Rotate(line as IDocumentContentRectangleBase);
+            Rotate(line);
         }
 
         /// <summary> Called when accepted by a BarCode zone. </summary>
         public void Visit(BarCodeZone zone)
         {
-            Rotate(zone as IDocumentContentRectangleBase);
+            Rotate(zone);
         }
 
         /// <summary> Called when accepted by a cell zone. </summary>
         public void Visit(CellZone zone)
         {
-            Rotate(zone as IDocumentContentRectangleBase);
+            Rotate(zone);
         }
 
         /// <summary> Called when accepted by a Line. </summary>
