@@ -319,8 +319,8 @@ namespace FEXtoDWX
                                         // Entry names carry the page number so files with equal
                                         // names from different pages stay distinct. For example,
                                         // page 3 "scan.tif" becomes "Page_3_scan.tif".
-                                        System.IO.Compression.ZipArchiveEntry readmeEntry = archive.CreateEntry("Page_" + docInfo.FilePages[i].PageNumber + "_" + Path.GetFileName(docInfo.FilePages[i].PageFilePath));
-                                        using (Stream writer = readmeEntry.Open())
+                                        System.IO.Compression.ZipArchiveEntry pageEntry = archive.CreateEntry("Page_" + docInfo.FilePages[i].PageNumber + "_" + Path.GetFileName(docInfo.FilePages[i].PageFilePath));
+                                        using (Stream writer = pageEntry.Open())
                                         {
                                             using (var binWriter = new BinaryWriter(writer))
                                             {
@@ -873,7 +873,6 @@ namespace FEXtoDWX
                 StringBuilder sb = new StringBuilder();
                 for (int i = 0; i < eventArgs.Count; i++)
                 {
-                    var database = eventArgs[i].Item1;
                     var doc = eventArgs[i].Item2;
 
                     var dwDoc = eventArgs[i].Item3;
@@ -919,7 +918,6 @@ namespace FEXtoDWX
                 StringBuilder sb = new StringBuilder();
                 for (int i = 0; i < eventArgs.Count; i++)
                 {
-                    var database = eventArgs[i].Item1;
                     var doc = eventArgs[i].Item2;
 
                     var dwDoc = eventArgs[i].Item3;

@@ -42,7 +42,7 @@ namespace FEXtoDWX
             {
                 binding.Security.Mode = BasicHttpSecurityMode.Transport;
             }
-            docClient = new DocumentServiceClient((System.ServiceModel.Channels.Binding)binding, endPoint);
+            docClient = new DocumentServiceClient(binding, endPoint);
             AuthenticateUserResponse loginResult = docClient.AuthenticateUser(new AuthenticateUserRequest()
             {
                 UserInfo = new UserInfo()
@@ -71,7 +71,7 @@ namespace FEXtoDWX
             {
                 try
                 {
-                    var logoutResult = docClient.LogoutUser(new AuthenticateUserRequest()
+                    docClient.LogoutUser(new AuthenticateUserRequest()
                     {
                         UserInfo = docUserInfo
                     });
@@ -714,17 +714,17 @@ namespace FEXtoDWX
                 for (int i = 0; i < eventArgs.Count; i++)
                 {
                     FexFile file = eventArgs[i].Item1;
-                    FexDoc progress = eventArgs[i].Item2;
+                    FexDoc doc = eventArgs[i].Item2;
                     Document document = eventArgs[i].Item3;
                     // The link is built as ServerName followed directly by "NorlaNexClient", so
                     // ServerName must end with '/'. The document name is URL-encoded; the type name
                     // used when no document exists is URL-decoded, then encoded again.
-                    String strDocLink = String.Format("{0}NorlaNexClient?documentId={1}&originalDocumentId={2}&databaseId={3}&typeId={4}&documentName={5}", file.ServerName, progress.DocumentVersionId, progress.DocumentId, progress.DatabaseId, progress.DocTypeId, document == null ? WebUtility.UrlEncode(WebUtility.UrlDecode(progress.DocTypeName)) : WebUtility.UrlEncode(document.Name));
+                    String strDocLink = String.Format("{0}NorlaNexClient?documentId={1}&originalDocumentId={2}&databaseId={3}&typeId={4}&documentName={5}", file.ServerName, doc.DocumentVersionId, doc.DocumentId, doc.DatabaseId, doc.DocTypeId, document == null ? WebUtility.UrlEncode(WebUtility.UrlDecode(doc.DocTypeName)) : WebUtility.UrlEncode(document.Name));
                     builder.Append("<li>");
                     builder.Append(@"<a href=""");
                     builder.Append(strDocLink);
                     builder.Append(@""">");
-                    builder.Append(progress.DocumentId);
+                    builder.Append(doc.DocumentId);
                     builder.Append("</a></li>");
                 }
 

@@ -39,7 +39,7 @@ namespace FEXtoDWX
 		public static string HexConverter(uint colorDWORD)
 		{
 			// Low byte is red, so 0x0000FF gives "#FF0000".
-			return "#" + ((uint)(0xff & colorDWORD)).ToString("X2") + ((uint)(0xff00 & colorDWORD) >> 8).ToString("X2") + ((uint)(0xff0000 & colorDWORD) >> 16).ToString("X2");
+			return "#" + (0xff & colorDWORD).ToString("X2") + ((0xff00 & colorDWORD) >> 8).ToString("X2") + ((0xff0000 & colorDWORD) >> 16).ToString("X2");
 		}
 
 		public static float ConvertPixelsToTwips(float pixels, int DPI)
