@@ -44,7 +44,7 @@ namespace Tests.Fortis
         }
 
         [Fact]
-        public void Job1_LoginAndLogout_MissingServerFolderIsRefused()
+        public void LoginAndLogout_MissingServerFolderIsRefused()
         {
             FortisDocumentAdapter adapter = FortisServer.Login(FortisServer.Write(Invoice, "old.tif", "p1.tif", "p2.png"));
             Documents documents;
@@ -59,7 +59,7 @@ namespace Tests.Fortis
         }
 
         [Fact]
-        public void Job2_CurrentVersion_TypedFieldsMapAndDocumentFields()
+        public void CurrentVersion_TypedFieldsMapAndDocumentFields()
         {
             string folder = FortisServer.Write(Invoice, "old.tif", "p1.tif", "p2.png");
             FortisDocumentAdapter adapter = FortisServer.Login(folder);
@@ -116,7 +116,7 @@ namespace Tests.Fortis
         }
 
         [Fact]
-        public void Job3_AllVersionsInTheirFolders_FallbackToCurrentVersion()
+        public void AllVersionsInTheirFolders_FallbackToCurrentVersion()
         {
             FortisDocumentAdapter adapter = FortisServer.Login(FortisServer.Write(Invoice, "old.tif", "p1.tif", "p2.png"));
             Documents documents;
@@ -138,7 +138,7 @@ namespace Tests.Fortis
         }
 
         [Fact]
-        public void Job4_FullTextIsReadAndItsFilesDeleted_SkippedWithoutFullText()
+        public void FullTextIsReadAndItsFilesDeleted_SkippedWithoutFullText()
         {
             FortisDocumentAdapter adapter = FortisServer.Login(FortisServer.Write(Invoice, "old.tif", "p1.tif", "p2.png"));
             Documents documents;
@@ -153,7 +153,7 @@ namespace Tests.Fortis
         }
 
         [Fact]
-        public void Job5_OverThePageLimit_OnePdf_WithZipTheOriginalsAsPage2()
+        public void OverThePageLimit_OnePdf_WithZipTheOriginalsAsPage2()
         {
             FortisDocumentAdapter adapter = FortisServer.Login(FortisServer.Write(Invoice, "old.tif", "p1.tif", "p2.png"));
             Documents documents;
@@ -189,7 +189,7 @@ namespace Tests.Fortis
         }
 
         [Fact]
-        public void Job6_AnnotationsOneListPerFile_BinaryInInches_ColourInFractionsOfThePage()
+        public void AnnotationsOneListPerFile_BinaryInInches_ColourInFractionsOfThePage()
         {
             string annotated = "<Document Id='300' DocTypeId='1'>" + Version("3001", "1", "0", true, Pages("p1.tif", "p2.png") +
                 "<Annotation PageNumber='1' Type='RECTANGLE' Color='255'><Point>1,1</Point><Point>3,2.5</Point></Annotation>" +
@@ -224,7 +224,7 @@ namespace Tests.Fortis
         }
 
         [Fact]
-        public void Job7_FailedVersion_MetadataOnlyEntryAndVersionFoldersRemoved()
+        public void FailedVersion_MetadataOnlyEntryAndVersionFoldersRemoved()
         {
             // Version 1002 names a page file the server folder does not hold.
             FortisDocumentAdapter adapter = FortisServer.Login(FortisServer.Write(Invoice, "old.tif", "p1.tif"));
@@ -242,7 +242,7 @@ namespace Tests.Fortis
         }
 
         [Fact]
-        public void Job7_RejectedDocuments_LongMultiValueAndBinaryField()
+        public void RejectedDocuments_LongMultiValueAndBinaryField()
         {
             string documentsXml =
                 "<Document Id='400' DocTypeId='1'>" + Version("4001", "1", "0", true, "<Value Field='Tags'>ok</Value><Value Field='Tags'>" + new string('x', 256) + "</Value>" + Pages("p1.tif")) + "</Document>" +
@@ -265,7 +265,7 @@ namespace Tests.Fortis
         }
 
         [Fact]
-        public void Job8_Summaries_ErrorListRemovedWhenEmpty_PdfListKept()
+        public void Summaries_ErrorListRemovedWhenEmpty_PdfListKept()
         {
             FortisDocumentAdapter adapter = FortisServer.Login(FortisServer.Write(Invoice, "old.tif", "p1.tif", "p2.png"));
             FexDoc doc = FortisServer.Doc("100", "1002");

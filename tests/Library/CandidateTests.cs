@@ -12,7 +12,7 @@ namespace Tests.Library
             return new List<string> { value };
         }
 
-        // Also catches DESIGN.md fault 1: the word constructor swapped found and original value.
+        // Also catches the word constructor swapping found and original value.
         [Fact]
         public void Constructors_Clone_AndEquality()
         {
@@ -37,7 +37,7 @@ namespace Tests.Library
             Assert.False(fromWord.Equals((object)"12.50"));
         }
 
-        // DESIGN.md fault 2: CandidateType and the serialized Type were kept apart.
+        // CandidateType and the serialized Type must stay one value.
         [Fact]
         public void CandidateType_IsTheSerializedType_WhenSetAndWhenLoaded()
         {

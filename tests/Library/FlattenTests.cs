@@ -6,7 +6,7 @@ namespace Tests.Library
 {
     public class FlattenTests
     {
-        // Also catches DESIGN.md fault 5: the first gap of a line got no space word.
+        // Also catches a line whose first gap gets no space word.
         [Fact]
         public void Flatten_JoinsTextZonesIntoOne_AndEveryGapCarriesOneSpaceWord()
         {

@@ -21,7 +21,7 @@ namespace Tests.Library
             public void Visit(Line line) { Calls.Add("Line"); }
         }
 
-        // Also catches DESIGN.md fault 6: rulerline and barcode fell through to Visit(RectangleBase).
+        // Also catches rulerline and barcode falling through to Visit(RectangleBase).
         [Fact]
         public void AcceptVisitor_ReachesEachElementTypesOwnOverloadOnce()
         {

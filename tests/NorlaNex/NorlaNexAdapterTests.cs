@@ -24,7 +24,6 @@ namespace Tests.NorlaNex
             return version.DocumentMetaData.Fields.Single(x => x.Name == name);
         }
 
-        // Job 1
         [Fact]
         public void Login_RefusedWithServerMessage_LogoutEndsSession()
         {
@@ -40,7 +39,6 @@ namespace Tests.NorlaNex
             Assert.False(adapter.GetDocument(Doc(Invoice, Invoice11), NewFolder() + "/", false, false, out documents, new Dictionary<string, string>(), 0, false));
         }
 
-        // Job 2
         [Fact]
         public void CurrentVersion_NonMasterReplacedByMaster_WithTypedAndSystemFields()
         {
@@ -72,7 +70,6 @@ namespace Tests.NorlaNex
             Assert.Equal(1, version.DocumentMetaData.Version.Minor);
         }
 
-        // Job 3
         [Fact]
         public void AllVersions_OldestFirst_FallBackToMasterWithoutHistory()
         {
@@ -89,7 +86,6 @@ namespace Tests.NorlaNex
             Assert.Null(letter.DocumentMetaData.Version);
         }
 
-        // Job 4
         [Fact]
         public void FullText_OnlyWithDocumentGetEx()
         {
@@ -98,7 +94,6 @@ namespace Tests.NorlaNex
             Assert.Null(Get(adapter, Doc(Invoice, Invoice11), false, false).Single().DocumentFileInfos[0].RtfText);
         }
 
-        // Job 5
         [Fact]
         public void NativeFiles_DownloadedEachIntoItsOwnFolder()
         {
@@ -115,7 +110,6 @@ namespace Tests.NorlaNex
             Assert.Equal(File.ReadAllBytes(Path.Combine(version, "stamp.gif")), File.ReadAllBytes(files[2]));
         }
 
-        // Job 6
         [Fact]
         public void Annotations_PerFile_PagesRunOn_GifAt300Dpi_Jpeg96Rewritten_OldNamespaceRead()
         {
@@ -145,7 +139,6 @@ namespace Tests.NorlaNex
             Assert.Equal(200, paid.FontSize);
         }
 
-        // Job 7
         [Fact]
         public void Failure_ReturnsFalse_SummaryListsFailuresAndIsDeletedWhenNone()
         {
